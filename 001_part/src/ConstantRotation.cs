@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class ConstantRotation : MonoBehaviour {
+
+    public Vector3 rotation;
+    public float rotationFector = 1;
+
+
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+        // The rotation is per frame, not per second, so the spin speed depends on the frame rate.
+        transform.Rotate(rotation * rotationFector );
+	}
+
+    
+
+}
