@@ -20,6 +20,20 @@ public class LevelTests
         return manager;
     }
 
+    [Theory]
+    [InlineData(3, 1)]
+    [InlineData(5, 2)]
+    [InlineData(7, 3)]
+    [InlineData(9, 4)]
+    public void LevelSetsItsEnemyCarsAndFourLives(int level, int enemyCars)
+    {
+        PlayerPrefs.SetInt(GameConstants.keyForLevel, level);
+        PlayerPrefs.SetInt("enemycar", 0);
+        PlayerPrefs.SetInt("life", 0);
+        Scene.Load(Scene.Make<Bikelevels>("Level").gameObject);
+        Assert.Equal((enemyCars, 4), (PlayerPrefs.GetInt("enemycar"), PlayerPrefs.GetInt("life")));
+    }
+
     [Fact]
     public void TheChosenVehicleIsShown()
     {
@@ -64,6 +78,19 @@ public class LevelTests
             modes.Add((rcc.useAccelerometerForSteer, rcc.steeringWheelControl));
         }
         Assert.Equal(new[] { (true, false), (false, true), (false, false), (true, false) }, modes);
+    }
+
+    [Fact]
+    public void ControlNumberedCurrentControlStartsAndSwitchingWraps()
+    {
+        var switcher = Scene.Make<ControlSwitcher>("Controls");
+        switcher.controls = new[] { new GameObject("Buttons"), new GameObject("Wheel"), new GameObject("Tilt") };
+        switcher.currentControl = 2;
+        Scene.Load(switcher.gameObject);
+        Assert.Equal(new[] { false, true, false }, System.Array.ConvertAll(switcher.controls, c => c.activeSelf));
+        switcher.SwitchControl();
+        switcher.SwitchControl();
+        Assert.Equal(new[] { true, false, false }, System.Array.ConvertAll(switcher.controls, c => c.activeSelf));
     }
 
     static LevelManager Manager()
@@ -162,5 +189,18 @@ public class LevelTests
         pause.mainMenu.gameObject.SendMessage("OnMouseDown");
         PauseDialouge.MainMenuEvent -= count;
         Assert.Equal((1, 0, 1f), (raised, Application.loadedLevel, Time.timeScale));
+    }
+
+    [Fact]
+    public void RestartRaisesItsEventAndLoadsTheLevelAgain()
+    {
+        var pause = PauseDialog();
+        int raised = 0;
+        System.Action count = () => raised++;
+        PauseDialouge.resetGameEvent += count;
+        Application.loadedLevel = 3;
+        pause.restart.gameObject.SendMessage("OnMouseDown");
+        PauseDialouge.resetGameEvent -= count;
+        Assert.Equal((1, 3, 1f), (raised, Application.loadedLevel, Time.timeScale));
     }
 }

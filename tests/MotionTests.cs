@@ -78,6 +78,19 @@ public class MotionTests
     }
 
     [Fact]
+    public void DistanceAddsUpHowFarTheObjectMovedSinceStart()
+    {
+        var traveller = Scene.Make<DistanceTraved>("Car");
+        traveller.transform.position = new Vector3(1, 0, 0);
+        Scene.Load(traveller.gameObject);
+        traveller.transform.position = new Vector3(4, 4, 0);
+        Scene.Frame(traveller.gameObject);
+        traveller.transform.position = new Vector3(4, 4, 2);
+        Scene.Frame(traveller.gameObject);
+        Assert.Equal(7, traveller.distanceCovered, 3);
+    }
+
+    [Fact]
     public void ContactsAreLoggedWhenTheyBeginAndEnd()
     {
         var car = Scene.Make<CollisionCheck>("Car").gameObject;

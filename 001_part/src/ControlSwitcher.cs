@@ -34,9 +34,6 @@ public class ControlSwitcher : MonoBehaviour
     // set it to default control or pass the current control
     private void setDefault()
     {
-        // This overrides the index worked out from currentControl, so the first control always
-        // starts active.
-        controlIndex = 0;
         DisableAllControls();
         activateCurrentControl();
     }

@@ -7,9 +7,12 @@ public class DistanceTraved : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
+		oldPosition = transform.position;
 	}
 	
 	// Update is called once per frame
 	void Update () {
+		distanceCovered += Vector3.Distance(oldPosition, transform.position);
+		oldPosition = transform.position;
 	}
 }

@@ -29,9 +29,9 @@ public class PauseDialouge : MonoBehaviour {
 			resetGameEvent ();
 		}
 		// Time.timeScale is global and survives a scene load, so normal speed is restored before
-		// scene 0 reloads.
+		// the level reloads.
 		Time.timeScale = 1;
-		Application.LoadLevel (0);
+		Application.LoadLevel (Application.loadedLevel);
 	}
 
 	void mainmeuButtonAction(GameObject obj){
