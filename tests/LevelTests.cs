@@ -155,7 +155,8 @@ public class LevelTests
         Assert.Equal(2, PlayerPrefs.GetInt("life"));
     }
 
-    static PauseDialouge PauseDialog()
+    [Fact]
+    public void PauseDialogStopsTimeResumesRestartsAndGoesToTheMainMenu()
     {
         var pause = Scene.Make<PauseDialouge>("Pause menu");
         pause.pauseScript = Scene.Make<PauseScipt>("Pause dialog");
@@ -166,41 +167,22 @@ public class LevelTests
         Scene.Load(pause.gameObject);
         pause.pauseScript.gameObject.SetActive(true);
         Assert.Equal(0, Time.timeScale);
-        return pause;
-    }
-
-    [Fact]
-    public void ResumeHidesThePauseDialogAndTimeRuns()
-    {
-        var pause = PauseDialog();
         pause.resumeButton.gameObject.SendMessage("OnMouseDown");
-        Assert.Equal(1, Time.timeScale);
-        Assert.False(pause.pauseScript.gameObject.activeSelf);
-    }
+        Assert.Equal((1f, false), (Time.timeScale, pause.pauseScript.gameObject.activeSelf));
 
-    [Fact]
-    public void MainMenuRaisesItsEventAndLoadsTheMenu()
-    {
-        var pause = PauseDialog();
-        int raised = 0;
-        System.Action count = () => raised++;
-        PauseDialouge.MainMenuEvent += count;
+        var raised = new System.Collections.Generic.List<string>();
+        System.Action reset = () => raised.Add("reset"), mainMenu = () => raised.Add("main menu");
+        PauseDialouge.resetGameEvent += reset;
+        PauseDialouge.MainMenuEvent += mainMenu;
         Application.loadedLevel = 3;
-        pause.mainMenu.gameObject.SendMessage("OnMouseDown");
-        PauseDialouge.MainMenuEvent -= count;
-        Assert.Equal((1, 0, 1f), (raised, Application.loadedLevel, Time.timeScale));
-    }
-
-    [Fact]
-    public void RestartRaisesItsEventAndLoadsTheLevelAgain()
-    {
-        var pause = PauseDialog();
-        int raised = 0;
-        System.Action count = () => raised++;
-        PauseDialouge.resetGameEvent += count;
-        Application.loadedLevel = 3;
+        pause.pauseScript.gameObject.SetActive(true);
         pause.restart.gameObject.SendMessage("OnMouseDown");
-        PauseDialouge.resetGameEvent -= count;
-        Assert.Equal((1, 3, 1f), (raised, Application.loadedLevel, Time.timeScale));
+        Assert.Equal((3, 1f), (Application.loadedLevel, Time.timeScale));
+        pause.pauseScript.gameObject.SetActive(true);
+        pause.mainMenu.gameObject.SendMessage("OnMouseDown");
+        PauseDialouge.resetGameEvent -= reset;
+        PauseDialouge.MainMenuEvent -= mainMenu;
+        Assert.Equal((0, 1f), (Application.loadedLevel, Time.timeScale));
+        Assert.Equal(new[] { "reset", "main menu" }, raised);
     }
 }
