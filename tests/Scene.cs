@@ -9,7 +9,7 @@ using Xunit;
 // Does the host's part: makes objects as a scene would and sends Unity's messages.
 static class Scene
 {
-    public static T Make<T>(string name = "object") where T : Component, new()
+    public static T Make<T>(string name) where T : Component, new()
     {
         return new GameObject(name).AddComponent<T>();
     }
