@@ -3,16 +3,16 @@ using UnityEngine;
 public class ChangeControls : MonoBehaviour
 {
 
-    RCCCarControllerV2 rcccc;
+    RCCCarControllerV2 rcc;
     /// <summary>
     /// Starts at 2 so the first press wraps to 0, which is accelerometer steering.
     /// </summary>
-    int currentCOntrol = 2;
+    int currentControl = 2;
 
     // Use this for initialization
     void Start()
     {
-        rcccc = gameObject.GetComponent<RCCCarControllerV2>();
+        rcc = gameObject.GetComponent<RCCCarControllerV2>();
     }
 
     // Update is called once per frame
@@ -24,30 +24,30 @@ public class ChangeControls : MonoBehaviour
     public void ChnageControls()
     {
         // Ignored when the controller is missing or not in mobile mode.
-        if (rcccc && rcccc.mobileController)
+        if (rcc && rcc.mobileController)
         {
 
-            currentCOntrol += 1;
+            currentControl += 1;
             // Cycles 0, 1, 2 and back to 0.
-            if (currentCOntrol > 2)
+            if (currentControl > 2)
             {
-                currentCOntrol = 0;
+                currentControl = 0;
             }
 
-            switch (currentCOntrol)
+            switch (currentControl)
             {
                 case 0:
-                    rcccc.steeringWheelControl = false;
-                    rcccc.useAccelerometerForSteer = true;
+                    rcc.steeringWheelControl = false;
+                    rcc.useAccelerometerForSteer = true;
                     break;
 
                 case 1:
-                    rcccc.useAccelerometerForSteer = false;
-                    rcccc.steeringWheelControl = true;
+                    rcc.useAccelerometerForSteer = false;
+                    rcc.steeringWheelControl = true;
                     break;
                 case 2:
-                    rcccc.useAccelerometerForSteer = false;
-                    rcccc.steeringWheelControl = false;
+                    rcc.useAccelerometerForSteer = false;
+                    rcc.steeringWheelControl = false;
                     break;
                 default:
                     break;

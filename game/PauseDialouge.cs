@@ -11,7 +11,7 @@ public class PauseDialouge : MonoBehaviour {
 	void Start () {
 		resumeButton.TouchDown_Click_Event += resumeButtonAction;
 		restart.TouchDown_Click_Event += restartButtonAction;
-		mainMenu.TouchDown_Click_Event += mainmeuButtonAction;
+		mainMenu.TouchDown_Click_Event += mainMenuButtonAction;
 	}
 
 	void Update () {
@@ -34,7 +34,7 @@ public class PauseDialouge : MonoBehaviour {
 		Application.LoadLevel (Application.loadedLevel);
 	}
 
-	void mainmeuButtonAction(GameObject obj){
+	void mainMenuButtonAction(GameObject obj){
 		pauseScript.ResumeGame();
 		if (MainMenuEvent != null) {
 			MainMenuEvent ();
