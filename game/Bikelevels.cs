@@ -4,20 +4,20 @@ public class Bikelevels : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		int value = PlayerPrefs.GetInt(GameConstants.keyForLevel);
+		int level = PlayerPrefs.GetInt(GameConstants.keyForLevel);
 		// Levels not listed keep whatever enemycar count was saved before; life is
 		// reset to four regardless.
-		if(value == 1 || value == 3){
+		if(level == 1 || level == 3){
 			PlayerPrefs.SetInt("enemycar",1);
 		}
 
-		if(value == 4 || value == 2 || value == 5){
+		if(level == 4 || level == 2 || level == 5){
 			PlayerPrefs.SetInt("enemycar",2);
 		}
-		if(value == 6 || value == 7 || value == 8){
+		if(level == 6 || level == 7 || level == 8){
 			PlayerPrefs.SetInt("enemycar",3);
 		}
-		if(value == 9 || value == 10){
+		if(level == 9 || level == 10){
 			PlayerPrefs.SetInt("enemycar",4);
 		}
 		PlayerPrefs.SetInt("life",4);

@@ -6,10 +6,9 @@ public class DisableOnEnable : MonoBehaviour {
 
 	void OnEnable () {
 
-        // This loop variable hides the component's own gameObject property here.
-        foreach (GameObject gameObject in objectsToBeDisabled)
+        foreach (GameObject objectToDisable in objectsToBeDisabled)
         {
-            gameObject.SetActive(false);
+            objectToDisable.SetActive(false);
         }
 
 	}
