@@ -41,7 +41,7 @@ public class ControlSwitcher : MonoBehaviour
     // switch between controls
     private void toggleControl()
     {
-        controlIndex = (controlIndex + 1);
+        controlIndex = controlIndex + 1;
 
         // Wraps after the last control: with three controls the index runs 0, 1, 2, 0.
         if (controlIndex == controls.Length)

@@ -14,9 +14,8 @@ public class CrateCountUpdater : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        int droppedBoxesCount = droppedBoxes.boxesDropped;
         // With 5 boxes and 2 dropped, this shows "x3".
-        updateText = "x"+(totalBoxes - (droppedBoxesCount));
+        updateText = "x"+(totalBoxes - droppedBoxes.boxesDropped);
 
         gameObject.GetComponent<TextMesh>().text = updateText;
 

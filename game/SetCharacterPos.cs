@@ -32,12 +32,12 @@ public class SetCharacterPos : MonoBehaviour
     void Update()
     {
    
-        leftHand.transform.position = leftHandPos.transform.position;
-        rightHand.transform.position = rightHandPos.transform.position;
+        leftHand.position = leftHandPos.position;
+        rightHand.position = rightHandPos.position;
 
-        leftLeg.transform.position = leftLegPos.transform.position;
-        rightLeg.transform.position = rightLegPos.transform.position;
+        leftLeg.position = leftLegPos.position;
+        rightLeg.position = rightLegPos.position;
 
-        hip.transform.position = hipPos.transform.position;
+        hip.position = hipPos.position;
     }
 }
