@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class DistanceTraved : MonoBehaviour {
 
-    private Vector3 oldPosition = new Vector3(0f,0f,0f);
+    private Vector3 oldPosition = Vector3.zero;
     public float distanceCovered = 0;
 
 	// Use this for initialization
